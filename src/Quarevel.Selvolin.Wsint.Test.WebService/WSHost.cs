@@ -12,8 +12,6 @@ namespace Quarevel.Selvolin.Wsint.Test.WebService
         {
             try
             {
-                int numMsgs = int.Parse(ConfigurationManager.AppSettings["NUM_MSGS"]);
-                int msgSize = int.Parse(ConfigurationManager.AppSettings["MSG_SIZE"]);
                 String baseMessageService = ConfigurationManager.AppSettings["baseMessageService"];
 
                 Uri messageURI = new Uri(baseMessageService);
